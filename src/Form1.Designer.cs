@@ -1635,7 +1635,7 @@ namespace printtest
 
 			saveFileDialog1.FileName = sName;
 			saveFileDialog1.Filter =
-					"JPEG(*.jpeg,*.jpg)|*.jpeg;*.jpg|ﾋﾞｯﾄﾏｯﾌﾟ(*.bmp)|*.bmp|GIF(*.gif)|*.gif";
+					"ﾋﾞｯﾄﾏｯﾌﾟ(*.bmp)|*.bmp|JPEG(*.jpeg,*.jpg)|*.jpeg;*.jpg|GIF(*.gif)|*.gif";
 
 			switch (sExt)
 			{
@@ -1725,7 +1725,7 @@ namespace printtest
 					undo = limit;
 				}
 				Clipboard.SetDataObject(undoImage[undo]);
-				pictureBox1.Image = Clipboard.GetImage();
+				pictureBox1.Image = new Bitmap(undoImage[undo]);
 			}
 		}
 
@@ -1748,7 +1748,7 @@ namespace printtest
 					undo = 0;
 				}
 				Clipboard.SetDataObject(undoImage[undo]);
-				pictureBox1.Image = Clipboard.GetImage();
+				pictureBox1.Image = new Bitmap(undoImage[undo]);
 			}
 		}
 
@@ -2266,7 +2266,7 @@ namespace printtest
 
 			saveFileDialog1.FileName = sName;
 			saveFileDialog1.Filter =
-					"JPEG(*.jpeg,*.jpg)|*.jpeg;*.jpg|ﾋﾞｯﾄﾏｯﾌﾟ(*.bmp)|*.bmp|GIF(*.gif)|*.gif";
+					"ﾋﾞｯﾄﾏｯﾌﾟ(*.bmp)|*.bmp|JPEG(*.jpeg,*.jpg)|*.jpeg;*.jpg|GIF(*.gif)|*.gif";
 
 			switch (sExt)
 			{
@@ -2357,7 +2357,7 @@ namespace printtest
 					undo = limit;
 				}
 				Clipboard.SetDataObject(undoImage[undo]);
-				pictureBox1.Image = Clipboard.GetImage();
+				pictureBox1.Image = new Bitmap(undoImage[undo]);
 			}
 		}
 
@@ -2380,7 +2380,7 @@ namespace printtest
 					undo = 0;
 				}
 				Clipboard.SetDataObject(undoImage[undo]);
-				pictureBox1.Image = Clipboard.GetImage();
+				pictureBox1.Image = new Bitmap(undoImage[undo]);
 			}
 		}
 
