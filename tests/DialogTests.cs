@@ -12,9 +12,6 @@ using Xunit;
 // Form1 とその画面・ダイアログの仕事 (shared/jobs.md #2, #3, #4, #7, #16, #19)
 public class DialogTests : Ui
 {
-	static readonly Color Red = Color.FromArgb(255, 0, 0);
-	static readonly Color Black = Color.FromArgb(0, 0, 0);
-
 	[Fact]
 	public void OpenShowsThePictureAndItsName()
 	{

@@ -7,9 +7,6 @@ using Xunit;
 // Form1 の描画の仕事 (shared/jobs.md #1, #5, #6, #8 - #15, #17, #18, #20, #21)
 public class DrawingTests : Ui
 {
-	static readonly Color Red = Color.FromArgb(255, 0, 0);
-	static readonly Color Black = Color.FromArgb(0, 0, 0);
-
 	[Fact]
 	public void StartShowsTheCaptureWithTheDefaults()
 	{

@@ -14,6 +14,8 @@ using Xunit;
 // in the order Windows Forms raises them, real Shift key presses (xdotool), and dialogs answered while open.
 public abstract class Ui : IDisposable
 {
+	protected static readonly Color Red = Color.FromArgb(255, 0, 0);
+	protected static readonly Color Black = Color.FromArgb(0, 0, 0);
 	protected Form1 f;
 
 	protected Ui()
