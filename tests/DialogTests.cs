@@ -79,6 +79,7 @@ public class DialogTests : Ui
 
 		Click("TextButton");
 		Point at = Application.OpenForms.OfType<F2>().Single().Location;
+		Assert.DoesNotContain(Enumerable.Range(0, 120 * 40), i => Pixel(at.X + i % 120, at.Y + i / 120) == Red);
 		Write("テスト abc");
 		Assert.Equal("テスト abc\n", Form1.text);
 		Assert.Contains(Enumerable.Range(0, 120 * 40), i => Pixel(at.X + i % 120, at.Y + i / 120) == Red);
