@@ -1132,7 +1132,7 @@ namespace printtest
 
 			//画面のキャプチャを取り、今表示している画面がどちらに居るか確認する。
 			start = new Point();
-			start = pictureBox1.PointToScreen(Cursor.Position);
+			start = pictureBox1.PointToScreen(new Point(0, 0));
 			if (scCnt < 2)
 			{
 				action_display = rec[0];
@@ -1237,12 +1237,14 @@ namespace printtest
 							drawflag = false;
 							break;
 						case "FREE":
+							g.Dispose();
 							g = Graphics.FromImage(pictureBox1.Image);
 							g.FillEllipse(b, ptstart.X - size / 2, ptstart.Y - size / 2, size, size);
 							g.Dispose();
 							pictureBox1.Refresh();
 							break;
 						case "ERASE":
+							g.Dispose();
 							g = Graphics.FromImage(pictureBox1.Image);
 							Rectangle r = new Rectangle(ptstart.X - Esize / 2, ptstart.Y - Esize / 2, Esize, Esize);
 							g.DrawImage(firstImage, r, r, GraphicsUnit.Pixel);
@@ -1333,6 +1335,7 @@ namespace printtest
 								height = Math.Abs(ptend.Y - ptstart.Y);
 								if (width == 0 || height == 0)
 								{
+									g.Dispose();
 									return;
 								}
 
@@ -1672,7 +1675,7 @@ namespace printtest
 
 				if (drawText == 1)
 				{
-					string tText = Path.GetFileNameWithoutExtension(this.Text);
+					string tText = Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName), Path.GetFileNameWithoutExtension(this.Text));
 					tText = tText + ".txt";
 					StreamWriter sw = File.CreateText(tText);
 					try
@@ -1789,6 +1792,7 @@ namespace printtest
 					}
 					Graphics gu = Graphics.FromImage(undoImage[undo]);
 					gu.CopyFromScreen(action_display.X, action_display.Y, 0, 0, action_display.Size);
+					gu.Dispose();
 
 
 
@@ -2419,6 +2423,7 @@ namespace printtest
 				}
 				Graphics gu = Graphics.FromImage(undoImage[undo]);
 				gu.CopyFromScreen(action_display.X, action_display.Y, 0, 0, action_display.Size);
+				gu.Dispose();
 
 
 
@@ -2864,14 +2869,16 @@ namespace printtest
 			if (mode == 1)
 			{
 				Graphics g = Graphics.FromImage(pictureBox1.Image);
+				System.Drawing.Font font = new System.Drawing.Font("ＭＳ ゴシック", sts);
 				if (st.X >= rec[1].X)
 				{
-					g.DrawString(sttext, new System.Drawing.Font("ＭＳ ゴシック", sts), b, st.X - rec[1].X, st.Y - rec[1].Y);
+					g.DrawString(sttext, font, b, st.X - rec[1].X, st.Y - rec[1].Y);
 				}
 				else
 				{
-					g.DrawString(sttext, new System.Drawing.Font("ＭＳ ゴシック", sts), b, st.X, st.Y);
+					g.DrawString(sttext, font, b, st.X, st.Y);
 				}
+				font.Dispose();
 				g.Dispose();
 				pictureBox1.Refresh();
 				mode = 0;
@@ -2889,6 +2896,7 @@ namespace printtest
 					}
 					Graphics gu = Graphics.FromImage(undoImage[undo]);
 					gu.CopyFromScreen(action_display.X, action_display.Y, 0, 0, action_display.Size);
+					gu.Dispose();
 
 
 

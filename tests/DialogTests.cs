@@ -37,6 +37,7 @@ public class DialogTests : Ui
 		Assert.Equal("BM", Save("bmp", "save.bmp", 2));
 		Assert.Equal("\xFF\xD8", Save("JPEG", "save.jpg", 2));
 		Assert.Equal("GIF8", Save("GIF", "save.gif", 4));
+		Assert.Equal("BM", Save("bmp", "menu.bmp", 2, "FileSaveMenuItem"));
 
 		Click("TextButton");
 		Write("メモ");
@@ -44,12 +45,12 @@ public class DialogTests : Ui
 		Assert.Equal("メモ", File.ReadAllLines("memo.txt")[0]);
 	}
 
-	string Save(string type, string name, int count)
+	string Save(string type, string name, int count, string item = "FileSaveButton")
 	{
 		string path = Path.GetFullPath(name);
 		File.Delete(path);
 		AnswerFile(Get<SaveFileDialog>("saveFileDialog1"), type, path);
-		Click("FileSaveButton");
+		Click(item);
 		byte[] head = new byte[count];
 		using (FileStream s = File.OpenRead(path))
 		{
