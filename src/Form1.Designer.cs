@@ -1131,7 +1131,6 @@ namespace printtest
 			g.CopyFromScreen(main_display.X, main_display.Y, 0, 0, main_display.Size, CopyPixelOperation.SourceCopy);
 
 			//画面のキャプチャを取り、今表示している画面がどちらに居るか確認する。
-			start = new Point();
 			start = pictureBox1.PointToScreen(new Point(0, 0));
 			if (scCnt < 2)
 			{
@@ -1165,9 +1164,6 @@ namespace printtest
 			
 			this.WindowState = FormWindowState.Maximized;
 			pictureBox1.Image = captureImage;
-
-			System.DateTime dt1 = System.DateTime.Now;//プロセス時間チェック用
-			System.DateTime dt2 = System.DateTime.Now;//プロセス時間チェック用
 		}
 
 		private void pictureBox1_MouseDown(object sender, MouseEventArgs e)
@@ -3058,13 +3054,8 @@ namespace printtest
 
 		private void Form1_MouseWheel(object sender, MouseEventArgs e)
 		{
-			int ob = 0;
 			int colorcnt = 0;
-			int d = 0, d1 = 0, d2 = 0;
-
-			d1 = e.Delta / 120;
-
-			d = e.Delta / 120;
+			int d = e.Delta / 120;
 
 			//カラーメニュー色変更
 			if ((Control.ModifierKeys & Keys.Shift) == Keys.Shift)
@@ -3091,7 +3082,7 @@ namespace printtest
 						break;
 				}
 
-				if (d1 > d2)
+				if (d > 0)
 				{
 					if (colorcnt < 5)
 					{
@@ -3193,7 +3184,7 @@ namespace printtest
 							break;
 					}
 				}
-				else if (d1 < d2)
+				else if (d < 0)
 				{
 					if (colorcnt > 0)
 					{
@@ -3299,7 +3290,7 @@ namespace printtest
 
 			}
 
-			if (d > ob)
+			if (d > 0)
 			{
 				if (element == "ZOOM")
 				{
@@ -3329,9 +3320,8 @@ namespace printtest
 					}
 					SizeTextBox.Text = size.ToString();
 				}
-				ob = d;
 			}
-			else if (d < ob)
+			else if (d < 0)
 			{
 				if (element == "ZOOM")
 				{
@@ -3361,7 +3351,6 @@ namespace printtest
 					}
 					SizeTextBox.Text = size.ToString();
 				}
-				ob = d;
 			}
 		}
 	}
