@@ -1413,7 +1413,7 @@ namespace printtest
 			int x = ptCurrent.X - ptstart.X;
 			int y = ptCurrent.Y - ptstart.Y;
 			double r = Math.Sqrt(x * x + y * y);
-			double theta = (double)x / r;
+			double theta = x / r;
 			if (e.Button != System.Windows.Forms.MouseButtons.Right)
 			{
 				Graphics g;
@@ -1615,7 +1615,7 @@ namespace printtest
 				//Imageを表示
 				Image image = Image.FromFile(openFileDialog1.FileName);
 				Bitmap bmp = new Bitmap(image.Width, image.Height);
-				pictureBox1.Image = (Image)bmp;
+				pictureBox1.Image = bmp;
 				Graphics g = Graphics.FromImage(pictureBox1.Image);
 				g.DrawImage(image, 0, 0, image.Width, image.Height);
 				g.Dispose();
@@ -2247,7 +2247,7 @@ namespace printtest
 				//Imageを表示
 				Image image = Image.FromFile(openFileDialog1.FileName);
 				Bitmap bmp = new Bitmap(image.Width, image.Height);
-				pictureBox1.Image = (Image)bmp;
+				pictureBox1.Image = bmp;
 				Graphics g = Graphics.FromImage(pictureBox1.Image);
 				g.DrawImage(image, 0, 0, image.Width, image.Height);
 				g.Dispose();
