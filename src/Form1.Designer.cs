@@ -921,10 +921,10 @@ namespace printtest
 				using (var sr = new StreamReader(path))
 				{
 					string stringBuffer;
-					int cunt = 0;
+					int count = 0;
 					while ((stringBuffer = sr.ReadLine()) != null)
 					{
-						attribute[cunt++] = stringBuffer;
+						attribute[count++] = stringBuffer;
 					}
 				}
 				unChk = Boolean.Parse(attribute[6]);
