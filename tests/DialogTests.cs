@@ -9,7 +9,7 @@ using System.Windows.Forms;
 using printtest;
 using Xunit;
 
-// Form1 とその画面・ダイアログの仕事 (shared/jobs.md #2, #3, #4, #7, #16, #19)
+// Form1 とその画面・ダイアログの操作のテスト
 public class DialogTests : Ui
 {
 	[Fact]

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using printtest;
 using Xunit;
 
-// Form1 の描画の仕事 (shared/jobs.md #1, #5, #6, #8 - #15, #17, #18, #20, #21)
+// Form1 の描画の操作のテスト
 public class DrawingTests : Ui
 {
 	[Fact]
