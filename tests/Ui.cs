@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -150,8 +151,10 @@ public abstract class Ui : IDisposable
 	}
 
 	// Mono のファイルダイアログに、種類とファイル名を選んで答える
+	// (画像のあるフォルダーでは縮小版を作る Mono のスレッドが閉じる処理とデッドロックするので、空のフォルダーから)
 	protected static void AnswerFile(FileDialog dialog, string type, string path)
 	{
+		dialog.InitialDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "CapturePaintEmpty")).FullName;
 		Answer(form => form.GetType().Name == "DialogForm", form =>
 		{
 			Func<string, object> field = n => typeof(FileDialog).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(dialog);
