@@ -1671,7 +1671,7 @@ namespace printtest
 
 				if (drawText == 1)
 				{
-					string tText = Path.Combine(Path.GetDirectoryName(saveFileDialog1.FileName), Path.GetFileNameWithoutExtension(this.Text));
+					string tText = Path.ChangeExtension(saveFileDialog1.FileName, null);
 					tText = tText + ".txt";
 					StreamWriter sw = File.CreateText(tText);
 					try
